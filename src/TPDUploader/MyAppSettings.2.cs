@@ -1,0 +1,90 @@
+namespace TPDUploader
+{
+    internal class MyAppSettings : NorleRio.BaseAppSettings
+    {
+        /// <summary>
+        /// Shared instance on the module's own config file, created when the type is first
+        /// initialized.
+        /// </summary>
+        public static MyAppSettings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+        public MyAppSettings()
+        {
+        }
+
+        public MyAppSettings(string path)
+            : base(path)
+        {
+        }
+
+        /// <summary>
+        /// Each getter adds its key with the default when missing, so a Save after reading writes
+        /// all defaults out.
+        /// </summary>
+        public bool Commissioned
+        {
+            get
+            {
+                // True only when the stored text is exactly "Yes".
+                return GetKeyDefault("Commissioned", false);
+            }
+            set
+            {
+                ChangeKey("Commissioned", value);
+            }
+        }
+
+        public string TODKey
+        {
+            get
+            {
+                return GetKeyDefault("TODKey", "");
+            }
+            set
+            {
+                ChangeKey("TODKey", value);
+            }
+        }
+
+        public string CountryCode
+        {
+            get
+            {
+                return GetKeyDefault("CountryCode", "");
+            }
+            set
+            {
+                ChangeKey("CountryCode", value);
+            }
+        }
+        public int PollDelay
+        {
+            get
+            {
+                return GetKeyDefault("PollDelay", 30);
+            }
+            set
+            {
+                ChangeKey("PollDelay", value);
+            }
+        }
+        public string PollDir
+        {
+            get
+            {
+                return GetKeyDefault("PollDir", "");
+            }
+            set
+            {
+                ChangeKey("PollDir", value);
+            }
+        }
+
+        private static MyAppSettings defaultInstance = new MyAppSettings();
+    }
+}
