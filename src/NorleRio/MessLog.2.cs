@@ -8,7 +8,7 @@ namespace NorleRio
 	/// Entries are timestamped in memory and written to disk on flush, when maxItems is reached, or
 	/// on finalization.
 	/// </summary>
-	public class MessLog: System.Collections.ArrayList
+	public partial class MessLog: System.Collections.ArrayList
 	{
 		#region "Local Data"
 		const string DATEFORMAT = "HH:mm:ss.fff dd/MM/yy";

@@ -4,7 +4,7 @@ using Microsoft.Win32;
 
 namespace TPDUploader
 {
-  public static class Global
+  static partial class Global
   {
     public static myService webService = null;
     public static myTODService webTODService = null;
@@ -46,20 +46,5 @@ namespace TPDUploader
 
       return deviceID.ToString().PadLeft(5,'0');
     } // GetRegDeviceID()
-
-    public static string GetVersionInfo()
-    {
-      string vStr = Application.ProductVersion;
-      int index0 = vStr.IndexOf('.');
-      if (index0 >= 0)
-      {
-        int index1 = vStr.IndexOf('.', index0 + 1);
-        if (index1 >= 0)
-        {
-          vStr = vStr.Substring(0, index1);
-        }
-      }
-      return vStr;
-    }
   }
 }

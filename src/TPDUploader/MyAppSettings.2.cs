@@ -1,6 +1,6 @@
 namespace TPDUploader
 {
-    internal class MyAppSettings : NorleRio.BaseAppSettings
+    internal partial class MyAppSettings : NorleRio.BaseAppSettings
     {
         /// <summary>
         /// Shared instance on the module's own config file, created when the type is first
@@ -13,10 +13,6 @@ namespace TPDUploader
                 return defaultInstance;
             }
         }
-        public MyAppSettings()
-        {
-        }
-
         public MyAppSettings(string path)
             : base(path)
         {
@@ -82,6 +78,24 @@ namespace TPDUploader
             set
             {
                 ChangeKey("PollDir", value);
+            }
+        }
+
+        /// <summary>
+        /// Addresses of the upload service and of the TOD device service.
+        /// </summary>
+        public string TPDServiceUrl
+        {
+            get
+            {
+                return GetKeyDefault("TPDServiceUrl", "https://tpdweb.example/tpd/TPDService");
+            }
+        }
+        public string TODServiceUrl
+        {
+            get
+            {
+                return GetKeyDefault("TODServiceUrl", "https://tod.example/tod/TODService");
             }
         }
 

@@ -6,6 +6,49 @@ namespace TPDUploader.WebTODReference {
     using System;
     using System.Xml.Serialization;
     
+    /// <summary>
+    /// Client of the TOD device service. Each call sends one request, document/literal and bare, to
+    /// the address in the TODServiceUrl setting.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.3053")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="TODServiceSoapBinding", Namespace="http://tod.example/tod/tod.xsd")]
+    public partial class TODService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <remarks/>
+        public TODService() {
+            this.Url = MyAppSettings.Default.TODServiceUrl;
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("Commission", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("CommissionResponse", Namespace="http://tod.example/tod/tod.xsd")]
+        public CommissionResponse Commission([System.Xml.Serialization.XmlElementAttribute(Namespace="http://tod.example/tod/tod.xsd")] CommissionRequest CommissionRequest) {
+            object[] results = this.Invoke("Commission", new object[] {
+                        CommissionRequest});
+            return ((CommissionResponse)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("Decommission", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("DecommissionResponse", Namespace="http://tod.example/tod/tod.xsd")]
+        public DecommissionResponse Decommission([System.Xml.Serialization.XmlElementAttribute(Namespace="http://tod.example/tod/tod.xsd")] DecommissionRequest DecommissionRequest) {
+            object[] results = this.Invoke("Decommission", new object[] {
+                        DecommissionRequest});
+            return ((DecommissionResponse)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("Update", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("UpdateResponse", Namespace="http://tod.example/tod/tod.xsd")]
+        public UpdateResponse Update([System.Xml.Serialization.XmlElementAttribute(Namespace="http://tod.example/tod/tod.xsd")] UpdateRequest UpdateRequest) {
+            object[] results = this.Invoke("Update", new object[] {
+                        UpdateRequest});
+            return ((UpdateResponse)(results[0]));
+        }
+    }
+    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
     [System.SerializableAttribute()]
@@ -180,6 +223,105 @@ namespace TPDUploader.WebTODReference {
             }
             set {
                 this.keyField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://tod.example/tod/tod.xsd")]
+    public class CommissionResponse {
+        
+        private bool successField;
+        
+        private ErrorDetails errorField;
+        
+        /// <remarks/>
+        public bool success {
+            get {
+                return this.successField;
+            }
+            set {
+                this.successField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ErrorDetails error {
+            get {
+                return this.errorField;
+            }
+            set {
+                this.errorField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://tod.example/tod/tod.xsd")]
+    public class DecommissionResponse {
+        
+        private bool successField;
+        
+        private ErrorDetails errorField;
+        
+        /// <remarks/>
+        public bool success {
+            get {
+                return this.successField;
+            }
+            set {
+                this.successField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ErrorDetails error {
+            get {
+                return this.errorField;
+            }
+            set {
+                this.errorField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://tod.example/tod/tod.xsd")]
+    public class UpdateResponse {
+        
+        private bool successField;
+        
+        private ErrorDetails errorField;
+        
+        /// <remarks/>
+        public bool success {
+            get {
+                return this.successField;
+            }
+            set {
+                this.successField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public ErrorDetails error {
+            get {
+                return this.errorField;
+            }
+            set {
+                this.errorField = value;
             }
         }
     }
