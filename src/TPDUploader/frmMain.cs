@@ -1090,7 +1090,7 @@ namespace TPDUploader
       tmrMain.Enabled = false;
       try
       {
-        if (MyAppSettings.Default.TODKey.Length >= 0 && MyAppSettings.Default.CountryCode.Length >= 0)
+        if (MyAppSettings.Default.TODKey.Length > 0 && MyAppSettings.Default.CountryCode.Length > 0)
         {
           if (MyAppSettings.Default.PollDir.Trim().Length > 0)
           {
