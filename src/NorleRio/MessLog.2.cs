@@ -228,7 +228,7 @@ namespace NorleRio
 				ilastp = LRes.IndexOf (":");
 				if (ilastp >= 0) LRes = LRes.Substring (ilastp-1);
 			}
-			ilastp = LRes.LastIndexOf ("\\");
+			ilastp = LRes.LastIndexOf (System.IO.Path.DirectorySeparatorChar);
 			if (ilastp == -1) LRes = "";
 			else LRes = LRes.Remove (ilastp+1, LRes.Length-ilastp-1);
 			if (LRes.ToLower().EndsWith ("\\bin\\")) LRes = LRes.Substring (0, LRes.Length-4);
