@@ -36,6 +36,11 @@ namespace TPDUploader
     /// Counts responses whose success flag is false. SendAllFiles resets it.
     /// </summary>
     private Int32 sendErrorCount = 0;
+    /// <summary>
+    /// Set while the tray icon restores the window: under Mono, Show raises Resize while the window
+    /// still reads as minimized, and that Resize must not hide it again.
+    /// </summary>
+    private Boolean restoring = false;
     
     public frmMain()
     {
@@ -1140,7 +1145,7 @@ namespace TPDUploader
       notifyIcon.BalloonTipText = "Use double click to restore.";
       // Minimizing hides the form and leaves only the tray icon. Double-clicking the icon restores
       // the form.
-      if (FormWindowState.Minimized == WindowState)
+      if (FormWindowState.Minimized == WindowState && !restoring)
       {
         notifyIcon.Visible = true;
         notifyIcon.ShowBalloonTip(500);
@@ -1154,8 +1159,10 @@ namespace TPDUploader
 
     private void notifyIcon_MouseDoubleClick(object sender, MouseEventArgs e)
     {
+      restoring = true;
       Show();
       WindowState = FormWindowState.Normal;
+      restoring = false;
     }
 
     private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
