@@ -156,12 +156,13 @@ namespace TPDUploader.Tests
           App.Field<TextBox>(d, "txtTODKey").Text = "KEY5";
           App.Click(d, "btnCommission_Click");
           Assert.True(new MyAppSettings().Commissioned);
+          var sent = App.Stub.Devices["KEY5"];
+          Assert.Equal(new[] { "CA", Global.GetRegDeviceID(), Environment.OSVersion.ToString(), "TFU" },
+            new[] { sent["locCode"], sent["serialNum"], sent["os"], sent["appAbbr"] });
           App.Field<TextBox>(d, "txtCountryCode").Text = "US";
           App.Click(d, "btnOK_Click");
         });
-        var device = App.Stub.Devices["KEY5"];
-        Assert.Equal(new[] { "US", Global.GetRegDeviceID(), Environment.OSVersion.ToString(), "TFU" },
-          new[] { device["locCode"], device["serialNum"], device["os"], device["appAbbr"] });
+        Assert.Equal("US", App.Stub.Devices["KEY5"]["locCode"]);
         App.Dialog<frmSettings>(() => App.Click(f, "settingsToolStripMenuItem_Click"), d => App.Click(d, "btnDecommission_Click"));
         Assert.False(MyAppSettings.Default.Commissioned);
         Assert.Empty(App.Stub.Devices);
