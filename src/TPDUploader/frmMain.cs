@@ -740,7 +740,7 @@ namespace TPDUploader
     /// Reads one file. With send false it only checks: records are validated, stops and scans are
     /// counted, and packages per stop are limited to 200. With send true each record is parsed
     /// again, and stops, packages and scans are sent as they complete. Returns the number of record
-    /// errors.
+    /// errors and of sends that failed.
     /// </summary>
     private Int32 ProcessFile(String fn, Boolean send)
     {
@@ -805,8 +805,8 @@ namespace TPDUploader
             {
               // A new stop closes the previous one. At most one of the two requests is pending,
               // because both are sent and cleared before every new stop.
-              SendLastDelivery();
-              SendLastPickup();
+              if (!SendLastDelivery()) errCnt++;
+              if (!SendLastPickup()) errCnt++;
             }
             else
             {
@@ -861,8 +861,8 @@ namespace TPDUploader
             // A scan also closes any open stop, so that stop's packages are sent first.
             if (send)
             {
-              SendLastDelivery();
-              SendLastPickup();
+              if (!SendLastDelivery()) errCnt++;
+              if (!SendLastPickup()) errCnt++;
             }
             else
               scanCnt++;
@@ -880,7 +880,7 @@ namespace TPDUploader
                 scans.Add(buildingScan);
               else if (scans[0].userRefOne != buildingScan.userRefOne)
               {
-                SendBuildingScans();
+                if (!SendBuildingScans()) errCnt++;
                 scans.Add(buildingScan);
               }
               else
@@ -902,9 +902,9 @@ namespace TPDUploader
         // Sends whatever is still pending at the end of the file.
         if (send)
         {
-          SendLastDelivery();
-          SendLastPickup();
-          SendBuildingScans();
+          if (!SendLastDelivery()) errCnt++;
+          if (!SendLastPickup()) errCnt++;
+          if (!SendBuildingScans()) errCnt++;
           StatusMesg("Sent File " + IO.Path.GetFileName(fn), 0);
         }
       }

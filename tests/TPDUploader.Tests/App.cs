@@ -28,14 +28,21 @@ namespace TPDUploader.Tests
       {
         if (stub == null)
         {
-          TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-          free.Start();
-          stub = new StubServer(((IPEndPoint)free.LocalEndpoint).Port);
-          free.Stop();
+          stub = new StubServer(FreePort());
           stub.Start();
         }
         return stub;
       }
+    }
+
+    /// <summary>A port on 127.0.0.1 that nothing listens on.</summary>
+    public static Int32 FreePort()
+    {
+      TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+      free.Start();
+      Int32 port = ((IPEndPoint)free.LocalEndpoint).Port;
+      free.Stop();
+      return port;
     }
 
     /// <summary>

@@ -79,7 +79,11 @@ namespace TPDUploader.Tests
     {
       using (frmMain f = App.Main())
       {
-        File.WriteAllLines(App.Work + "stops1.txt", new[] { App.Stop("D", "7") + ",:1", App.Pkg("T7") + ",:2" });
+        Global.webService.Url = "http://127.0.0.1:" + App.FreePort() + "/";
+        String[] status = App.Upload(f, App.Export(App.Stop("D", "7"), App.Pkg("T7")));
+        Assert.Contains(status, s => s.StartsWith("Record 1: Failed send of Final Delivery: "));
+        Assert.Equal(new[] { "stops1.txt" }, Directory.GetFiles(App.Work).Select(Path.GetFileName));
+        Global.webService.Url = App.Stub.Url;
         App.Upload(f, App.Export(App.Stop("D", "8"), App.Pkg("T8")));
         Assert.Equal(new[] { "T7", "T8" }, App.Stub.Requests.Select(r => String.Join(",", r.Tracking)));
         Assert.Empty(Directory.GetFiles(App.Work));
