@@ -1,6 +1,7 @@
 #!/bin/bash
 # Builds everything, starts the stand-in for the upload and TOD services (stubs/ServiceStub) on
-# 127.0.0.1, points the program's settings at it and starts the program under Xvfb.
+# 127.0.0.1, points the program's settings at it and starts the program under Xvfb, with openbox as
+# window manager and trayer as system tray (the tray must be there before the program docks its icon).
 # PORT picks the stand-in's port (8731 when unset).
 set -e
 cd "$(dirname "$0")"
@@ -25,4 +26,4 @@ for key in ('TPDServiceUrl', 'TODServiceUrl'):
     add.setAttribute('value', url)
 open(cfg, 'w').write(doc.toxml())
 PY
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1024x768x24" sh -c "openbox & exec mono $BIN/TPDUploader.exe"
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1024x768x24" sh -c "openbox & trayer --edge top --align left & sleep 1; exec mono $BIN/TPDUploader.exe"

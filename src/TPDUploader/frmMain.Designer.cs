@@ -277,6 +277,7 @@ namespace TPDUploader
       this.Text = "Northwind Tundra Uploader";
       this.Load += new System.EventHandler(this.frmMain_Load);
       this.Resize += new System.EventHandler(this.frmMain_Resize);
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
       this.menuStrip1.ResumeLayout(false);
       this.menuStrip1.PerformLayout();
       this.statusStrip1.ResumeLayout(false);

@@ -1157,6 +1157,15 @@ namespace TPDUploader
       }
     }
 
+    /// <summary>
+    /// Removes the tray icon while the message loop still runs. Left to Mono's finalizer at
+    /// shutdown, its removal waits on X forever and the program never ends.
+    /// </summary>
+    private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+    {
+      notifyIcon.Dispose();
+    }
+
     private void notifyIcon_MouseDoubleClick(object sender, MouseEventArgs e)
     {
       restoring = true;
