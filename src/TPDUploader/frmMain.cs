@@ -608,6 +608,12 @@ namespace TPDUploader
           if (line == null)
             break;
           String[] tokens = MySplit(line);
+          // An empty line, skipped by the checking pass, is left out but keeps its record number.
+          if (tokens.Length == 0)
+          {
+            sequence++;
+            continue;
+          }
           // All building scans go to scans.tmp, to be sorted by SplitScans.
           if (tokens[0] == "B")
           {
@@ -838,6 +844,13 @@ namespace TPDUploader
           }
           else if (tokens[0] == "P")
           {
+            // A package belongs to the stop before it, so one with no stop before it is refused.
+            if (!send && stopCnt == 0)
+            {
+              StatusMesg("Package record before any stop", recNo);
+              errCnt++;
+              continue;
+            }
             package = ParsePackage(tokens, recNo);
             if (package == null)
             {
@@ -896,7 +909,7 @@ namespace TPDUploader
         }
         if (packageCnt > 200)
         {
-          StatusMesg("Package record count exceeds 200", lineCnt - 2);
+          StatusMesg("Package record count exceeds 200", lineCnt - 1);
           errCnt++;
         }
         // Sends whatever is still pending at the end of the file.
