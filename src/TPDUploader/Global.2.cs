@@ -31,8 +31,8 @@ namespace TPDUploader
 			Version version = Assembly.GetExecutingAssembly().GetName().Version;
 			long versioninfo = version.Major;
 			versioninfo = (versioninfo * 100) + version.Minor;
-			versioninfo = (versioninfo * 100) + version.Revision;
 			versioninfo = (versioninfo * 100) + version.Build;
+			versioninfo = (versioninfo * 100) + version.Revision;
 			return versioninfo;
 		}
 	}

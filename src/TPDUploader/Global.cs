@@ -30,7 +30,7 @@ namespace TPDUploader
       {
         // Then we need to regenerate a device ID based on the total time the machine has been on.
         // this gives us a new random deviceID generated between 0 and 25000
-        deviceID = System.Environment.TickCount;
+        deviceID = System.Environment.TickCount & Int32.MaxValue;
         deviceID = deviceID / 234;
         deviceID = deviceID % MAX_DEVICE_ID;
         key.SetValue("DeviceID", deviceID);
