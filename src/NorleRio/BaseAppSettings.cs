@@ -71,9 +71,9 @@ namespace NorleRio
             System.DateTime res = System.DateTime.MinValue;
             try
             {
-                // Expects a two-digit year and an underscore before the time, not the form
-                // ChangeKey(DateTime) writes; anything else gives DateTime.MinValue.
-                res = System.DateTime.ParseExact(GetKey(key), "yyMMdd_HHmmss", null);
+                // Fourteen digits with no separators, the form ChangeKey(DateTime) and AddKey
+                // write; anything else gives DateTime.MinValue.
+                res = System.DateTime.ParseExact(GetKey(key), "yyyyMMddHHmmss", null);
             }
             catch
             {

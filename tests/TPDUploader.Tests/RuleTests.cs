@@ -249,9 +249,11 @@ namespace TPDUploader.Tests
       Assert.Equal(when, s.GetKeyDefault("When", when));
       Assert.Equal("20261214093005", s["When"]);
       Assert.Equal(when, s.GetKeyDefault("When", DateTime.MinValue));
-      Assert.Equal(DateTime.MinValue, s.GetKeyDateTime("When"));
-      s.ChangeKey("When", "261214_093005");
       Assert.Equal(when, s.GetKeyDateTime("When"));
+      s.ChangeKey("When", when.AddDays(1));
+      Assert.Equal(when.AddDays(1), s.GetKeyDateTime("When"));
+      s.ChangeKey("When", "261214_093005");
+      Assert.Equal(DateTime.MinValue, s.GetKeyDateTime("When"));
     }
 
     [Fact]
