@@ -608,8 +608,9 @@ namespace TPDUploader
           if (line == null)
             break;
           String[] tokens = MySplit(line);
-          // An empty line, skipped by the checking pass, is left out but keeps its record number.
-          if (tokens.Length == 0)
+          // Blank and short lines, skipped by the checking pass, are left out but keep their
+          // record numbers; with the ",:N" suffix a short line would reach the send pass.
+          if (tokens.Length < 7)
           {
             sequence++;
             continue;

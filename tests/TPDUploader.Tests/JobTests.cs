@@ -51,7 +51,7 @@ namespace TPDUploader.Tests
     {
       using (frmMain f = App.Main())
       {
-        String[] status = App.Upload(f, App.Export(App.Stop("D", "1"), App.Pkg("T1"), App.Pkg("T2"), "", App.Stop("P", "2"), App.Pkg("T3"),
+        String[] status = App.Upload(f, App.Export(App.Stop("D", "1"), App.Pkg("T1"), App.Pkg("T2"), "", App.Q("S", "5", "LOC1", "LP1", "C", "D"), App.Stop("P", "2"), App.Pkg("T3"),
           App.Scan("LOC2", "S3"), App.Scan("LOC1", "S1"), App.Scan("LOC1", "S2")));
         Assert.Equal(new[] { "BuildingScan LOC1 0 S1,S2", "BuildingScan LOC2 0 S3", "FinalDelivery LOC1 1 T1,T2", "FinalPickup LOC1 2 T3" },
           App.Stub.Requests.Select(r => String.Format("{0} {1} {2} {3}", r.Call, r.Location, r.StopSequence, String.Join(",", r.Tracking))));
