@@ -209,12 +209,12 @@ namespace NorleRio
 		public String GetDtFileName()
 		{
 		
-			string LCurrDir = System.IO.Path.GetExtension(fLogFileName);
+			string LExtension = System.IO.Path.GetExtension(fLogFileName);
 			// This also records the day used, which iFlush compares against to detect the next
 			// change. Messages.log on weekday 3 becomes Messages3.log.
 			if (FullMonth) LDayOfWeek = System.DateTime.Now.Day;
 			else LDayOfWeek = (int)(System.DateTime.Now.DayOfWeek)+1;
-			return (fLogPath + "\\" + System.IO.Path.GetFileNameWithoutExtension (fLogFileName) + LDayOfWeek +LCurrDir);
+			return (fLogPath + "\\" + System.IO.Path.GetFileNameWithoutExtension (fLogFileName) + LDayOfWeek +LExtension);
 		}
 
 		public static string ApplicationPath  ()

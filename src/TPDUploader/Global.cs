@@ -22,11 +22,11 @@ namespace TPDUploader
       {
         key = Registry.CurrentUser.CreateSubKey("Software\\GARMENIX\\TPDUploader");
       }
-      Object newDeviceID = key.GetValue("DeviceID");
+      Object storedDeviceID = key.GetValue("DeviceID");
       int deviceID = 0;
       // TickCount is milliseconds since boot. For example, 10,000,000 / 234 = 42735, and 42735 %
       // 25000 = 17735. The id is stored, so later calls return the same value.
-      if (newDeviceID == null)
+      if (storedDeviceID == null)
       {
         // Then we need to regenerate a device ID based on the total time the machine has been on.
         // this gives us a new random deviceID generated between 0 and 25000
@@ -38,7 +38,7 @@ namespace TPDUploader
       else
       {
         // A stored value that won't parse leaves the id at 0, which is returned as "00000".
-        int.TryParse(newDeviceID.ToString(), out deviceID );
+        int.TryParse(storedDeviceID.ToString(), out deviceID );
       }
 
       // make sure we've closed the registry key

@@ -33,7 +33,7 @@ namespace TPDUploader
       this.menuStrip1 = new System.Windows.Forms.MenuStrip();
       this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-      this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+      this.logsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.currentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.historyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
       this.mondayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -74,7 +74,7 @@ namespace TPDUploader
       // 
       this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.settingsToolStripMenuItem,
-            this.toolStripMenuItem1,
+            this.logsToolStripMenuItem,
             this.exitToolStripMenuItem});
       this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
       this.fileToolStripMenuItem.Size = new System.Drawing.Size(35, 20);
@@ -87,14 +87,14 @@ namespace TPDUploader
       this.settingsToolStripMenuItem.Text = "Settings";
       this.settingsToolStripMenuItem.Click += new System.EventHandler(this.settingsToolStripMenuItem_Click);
       // 
-      // toolStripMenuItem1
+      // logsToolStripMenuItem
       // 
-      this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+      this.logsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.currentToolStripMenuItem,
             this.historyToolStripMenuItem});
-      this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-      this.toolStripMenuItem1.Size = new System.Drawing.Size(152, 22);
-      this.toolStripMenuItem1.Text = "Logs";
+      this.logsToolStripMenuItem.Name = "logsToolStripMenuItem";
+      this.logsToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+      this.logsToolStripMenuItem.Text = "Logs";
       // 
       // currentToolStripMenuItem
       // 
@@ -304,7 +304,7 @@ namespace TPDUploader
     private System.Windows.Forms.ToolStripStatusLabel lblStatus;
     private System.Windows.Forms.Timer tmrMain;
     private System.Windows.Forms.NotifyIcon notifyIcon;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+    private System.Windows.Forms.ToolStripMenuItem logsToolStripMenuItem;
     private System.Windows.Forms.ToolStripMenuItem currentToolStripMenuItem;
     private System.Windows.Forms.ToolStripMenuItem historyToolStripMenuItem;
     private System.Windows.Forms.ToolStripMenuItem mondayToolStripMenuItem;

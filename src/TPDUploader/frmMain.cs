@@ -687,7 +687,7 @@ namespace TPDUploader
         lines.Sort();
         scansr.Close();
         scansr = null;
-        int scanCnt = 1;
+        int scanFileCnt = 1;
         int lineCnt = 50;
         // With no scans, no scans file is written.
         foreach (String line in lines)
@@ -696,7 +696,7 @@ namespace TPDUploader
           {
             if (scanswr != null)
               scanswr.Close();
-            scanswr = new StreamWriter(WorkPath + "scans" + (scanCnt++).ToString() + ".tmp");
+            scanswr = new StreamWriter(WorkPath + "scans" + (scanFileCnt++).ToString() + ".tmp");
             lineCnt = 0;
           }
           scanswr.WriteLine(line);
