@@ -196,11 +196,8 @@ namespace NorleRio
 					}
 					
 				}
-#pragma warning disable CS0168 // The variable 'e' is declared but never used
-				catch (Exception e)
-#pragma warning restore CS0168 // The variable 'e' is declared but never used
+				catch
 				{
-					;
 				}
 			
 			}

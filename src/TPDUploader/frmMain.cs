@@ -524,7 +524,6 @@ namespace TPDUploader
 
       XmlBuildingScan bs = null;
       BuildingScanRequest req = null;
-      String msg = String.Empty;
 
       if (scans.Count <= 0)
         return true;
@@ -537,7 +536,6 @@ namespace TPDUploader
       req.deviceName = Global.GetRegDeviceID();
       req.loop = bs.dlLoop;
       req.version = Global.GetVersionInfo();
-      msg = String.Empty;
       BuildingScanResponse resp = null;
       try
       {
@@ -570,8 +568,7 @@ namespace TPDUploader
       get
       {
         // Ends with a backslash so file names can be appended directly.
-        String workPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\work\\";
-        return workPath;
+        return Path.GetDirectoryName(Application.ExecutablePath) + "\\work\\";
       }
     }
 
