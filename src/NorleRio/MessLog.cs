@@ -7,8 +7,6 @@ namespace NorleRio
   public partial class MessLog
   {
     private StreamWriter m_streamWriter = null;
-    private string m_fileName = string.Empty;
-    private string m_day = string.Empty;
 
     public void Suspend()
     {

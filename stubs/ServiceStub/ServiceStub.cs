@@ -59,7 +59,7 @@ namespace ServiceStub
 
     static String Value(XElement e, String name)
     {
-      XElement c = e == null ? null : e.Elements().FirstOrDefault(x => x.Name.LocalName == name);
+      XElement c = Children(e, name).FirstOrDefault();
       return c == null ? "" : c.Value.Trim();
     }
 
@@ -97,7 +97,7 @@ namespace ServiceStub
       String reason = null;
       if (r.Key == "" || r.Country == "")
         reason = "key and country are required";
-      XElement stop = req.Elements().FirstOrDefault(x => x.Name.LocalName == "stop");
+      XElement stop = Children(req, "stop").FirstOrDefault();
       if (call == "BuildingScan")
       {
         foreach (XElement scan in Children(req, "scans"))
